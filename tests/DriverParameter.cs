@@ -1,5 +1,4 @@
 using NORVOLOR.Mustang.MicroscopeControl.Drivers.Interfaces;
-using NORVOLOR.Mustang.MicroscopeControl.Interfaces;
 
 namespace NORVOLOR.Mustang.MicroscopeControl.Interfaces.Tests
 {
