@@ -24,9 +24,10 @@ namespace NORVOLOR.Mustang.MicroscopeControl.Interfaces.Tests
 			Assert.Equal("ObjectLens", MicroscopeParameterKeys.ObjectLens.ShortDisplayName);
 
 			// Every resource the keys read is in the embedded resources.
-			Assert.Equal(23, AllKeys().Length);
-			Assert.All(AllKeys(), key => Assert.NotNull(key.DisplayName));
-			Assert.All(AllKeys(), key => Assert.NotNull(key.ShortDisplayName));
+			var keys = AllKeys();
+			Assert.Equal(23, keys.Length);
+			Assert.All(keys, key => Assert.NotNull(key.DisplayName));
+			Assert.All(keys, key => Assert.NotNull(key.ShortDisplayName));
 		}
 
 		[Fact]
