@@ -66,9 +66,9 @@ namespace NORVOLOR.Mustang.MicroscopeControl.Interfaces.Tests
 			foreach (var name in new[] { "GetValue", "SetValues" })
 				Assert.Contains(contract.Operations.Find(name).Faults, fault => fault.DetailType == typeof(MmcFault));
 
-			var callbacks = typeof(IMmcNotify).GetMethods();
-			Assert.Equal(5, callbacks.Length);
-			Assert.All(callbacks, method => Assert.True(method.GetCustomAttributes(typeof(OperationContractAttribute), false).Cast<OperationContractAttribute>().Single().IsOneWay));
+			var callbacks = ContractDescription.GetContract(typeof(IMmcNotify)).Operations;
+			Assert.Equal(5, callbacks.Count);
+			Assert.All(callbacks, operation => Assert.True(operation.IsOneWay));
 		}
 
 		[Fact]
