@@ -139,23 +139,16 @@ namespace NORVOLOR.Mustang.MicroscopeControl.Interfaces
         public static ParameterDescription Item(string name)
         {
             // Each name is compared with ordinal string equality, so a lookup is case-sensitive
-            // and must match the wire name exactly, e.g. "StageX", not "stagex" or "Stage X". The
-            // order of checks does not matter while every Name is distinct, but a new key given a
-            // Name already used above would never be returned, because the earlier match wins.
+            // and must match the wire name exactly, e.g. "StageX", not "stagex" or "Stage X".
             if (name == Mag.Name)
                 return Mag;
 
-            // Working distance is checked before high voltage here, the reverse of the field
-            // order; the order has no effect because the two names differ.
             if (name == WD.Name)
                 return WD;
 
             if (name == HV.Name)
                 return HV;
 
-            // External and the keys down to ScanRotation carry only a display name, so their
-            // ShortDisplayName falls back to the raw Name, e.g. "ObjectLens", rather than a
-            // localised string.
             if (name == External.Name)
                 return External;
 
