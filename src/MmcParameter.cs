@@ -24,16 +24,12 @@ namespace NORVOLOR.Mustang.MicroscopeControl.Interfaces
 			Max = parameter.Max;
 			Min = parameter.Min;
 			Resolution = parameter.Resolution;
-			// State and Capabilities are assigned directly from the driver parameter, so the
-			// driver interface has to expose these same enum types.
 			State = parameter.State;
 			StepDown = parameter.StepDown;
 			StepUp = parameter.StepUp;
 			Target = parameter.Target;
 			Unit = parameter.Unit;
 			Tolerance = parameter.Tolerance;
-			// Value is copied last, but no member depends on another, so the order of these
-			// assignments is free.
 			Value = parameter.Value;
 		}
 
